@@ -1,0 +1,8 @@
+using System.Data.OleDb;
+
+namespace Galritro.PsdDsTableAdapters {
+    public class PsdDs {
+        public PsdDs() {
+        }
+    }
+}
