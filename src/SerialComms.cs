@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.IO.Ports;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace Galritro
@@ -114,16 +115,16 @@ namespace Galritro
         }
 
         /// <summary>
-        /// Empties the driver's input and output buffers and the partial-reply buffer. Failures are
-        /// swallowed, including the case where _sp is null or closed, so callers may call this at
-        /// any time.
+        /// Empties the driver's input buffer and the partial-reply buffer. Output is left to go
+        /// out, so a command written just before, such as the reset sent before Disconnect, still
+        /// reaches the unit. Failures are swallowed, including the case where _sp is null or
+        /// closed, so callers may call this at any time.
         /// </summary>
         public void ClearBuffers()
         {
             try
             {
                 _sp.DiscardInBuffer();
-                _sp.DiscardOutBuffer();
                 // Setting Length to 0 clears the text but keeps the builder's capacity for reuse.
                 _inBuffer.Length = 0;
             }
@@ -148,6 +149,9 @@ namespace Galritro
                 // opening are missed.
                 _sp.DataReceived += new SerialDataReceivedEventHandler(_sp_DataReceived);
                 _sp.Open();
+                // Mono's SerialPort never raises DataReceived, so there the port is polled.
+                if (Type.GetType("Mono.Runtime") != null)
+                    new Thread(PollPort) { IsBackground = true }.Start(_sp);
 
             }
             catch (Exception ex)
@@ -155,6 +159,28 @@ namespace Galritro
                 Helpers.ShowMsg(ex.Message);   
             }
 
+        }
+
+        /// <summary>
+        /// Calls the DataReceived handler whenever bytes are waiting, until the port closes.
+        /// </summary>
+        private void PollPort(object port)
+        {
+            SerialPort sp = (SerialPort)port;
+            try
+            {
+                while (sp.IsOpen)
+                {
+                    if (sp.BytesToRead > 0)
+                        _sp_DataReceived(sp, null);
+                    else
+                        Thread.Sleep(10);
+                }
+            }
+            catch (Exception)
+            {
+                // The port was closed while it was being polled.
+            }
         }
 
         /// <summary>

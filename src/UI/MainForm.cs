@@ -2111,7 +2111,7 @@ namespace Galritro.UI
             // chkLowSendWhileHeld
             // 
             this.chkLowSendWhileHeld.AutoSize = true;
-            this.chkLowSendWhileHeld.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.bisLowInputs, "SendWhileHeld", true));
+            this.chkLowSendWhileHeld.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.bisLowInputs, "SendWhileHeld", true));
             this.chkLowSendWhileHeld.Location = new System.Drawing.Point(200, 151);
             this.chkLowSendWhileHeld.Name = "chkLowSendWhileHeld";
             this.chkLowSendWhileHeld.Size = new System.Drawing.Size(106, 17);
@@ -2142,7 +2142,7 @@ namespace Galritro.UI
             // chkLowUsePOCSAGRapid
             // 
             this.chkLowUsePOCSAGRapid.AutoSize = true;
-            this.chkLowUsePOCSAGRapid.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.bisLowInputs, "UsePocsagRapid", true));
+            this.chkLowUsePOCSAGRapid.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.bisLowInputs, "UsePocsagRapid", true));
             this.chkLowUsePOCSAGRapid.Location = new System.Drawing.Point(200, 128);
             this.chkLowUsePOCSAGRapid.Name = "chkLowUsePOCSAGRapid";
             this.chkLowUsePOCSAGRapid.Size = new System.Drawing.Size(123, 17);
@@ -2213,7 +2213,7 @@ namespace Galritro.UI
             // chkLowWdog
             // 
             this.chkLowWdog.AutoSize = true;
-            this.chkLowWdog.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.bisLowInputs, "WatchDogEnabled", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.chkLowWdog.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.bisLowInputs, "WatchDogEnabled", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.chkLowWdog.Location = new System.Drawing.Point(200, 105);
             this.chkLowWdog.Name = "chkLowWdog";
             this.chkLowWdog.Size = new System.Drawing.Size(138, 17);
@@ -2224,7 +2224,7 @@ namespace Galritro.UI
             // chkLowEnabled
             // 
             this.chkLowEnabled.AutoSize = true;
-            this.chkLowEnabled.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.bisLowInputs, "Enabled", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.chkLowEnabled.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.bisLowInputs, "Enabled", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.chkLowEnabled.Location = new System.Drawing.Point(200, 82);
             this.chkLowEnabled.Name = "chkLowEnabled";
             this.chkLowEnabled.Size = new System.Drawing.Size(65, 17);
@@ -2241,6 +2241,8 @@ namespace Galritro.UI
             this.txtLowRicCode.Size = new System.Drawing.Size(53, 20);
             this.txtLowRicCode.TabIndex = 4;
             this.txtLowRicCode.Text = "1234567";
+            this.txtLowRicCode.TextChanged += new System.EventHandler(this.OnTxtLowRicCode_TextChanged);
+            this.txtLowRicCode.Validating += new System.ComponentModel.CancelEventHandler(this.OnTxtLowRicCode_Validating);
             // 
             // lblLowRetries
             // 
@@ -2320,6 +2322,7 @@ namespace Galritro.UI
             this.txtLowMessage.Name = "txtLowMessage";
             this.txtLowMessage.Size = new System.Drawing.Size(100, 53);
             this.txtLowMessage.TabIndex = 71;
+            this.txtLowMessage.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTxtMessage_KeyPress);
             // 
             // MainForm
             // 

@@ -1,0 +1,78 @@
+using System.Windows.Forms;
+using Galritro.UI;
+using Xunit;
+
+namespace Galritro.Tests
+{
+    public class ReadProgramTests
+    {
+        [Fact]
+        public void ReadFillsTheFormFromTheUnit()
+        {
+            using (Device device = new Device())
+            {
+                Assert.Equal("OK", device.Send("*PSD_INPUT_L=3,1,0,2,1,0,0,CA0001234 2 HELLO THERE"));
+                Assert.Equal("OK", device.Send("*PSD_WDOG_MESSAGE=cn0000999 3 42"));
+                Assert.Equal("OK", device.Send("*PSD_F=45012500,2500,"));
+                using (MainForm form = Ui.Open())
+                {
+                    ConnectTests.Connect(form);
+                    Assert.Equal(new[] { "Read Complete 0 read errors\n\n" },
+                        Ui.Press(Ui.Field<Button>(form, "btnRead")));
+
+                    PsdDs ds = Ui.Field<PsdDs>(form, "psdDs");
+                    Assert.Equal("HELLO THERE", ds.Input[2].Message);
+                    Assert.Equal("0001234", ds.Input[2].RicCode);
+                    Assert.Equal(2, ds.Input[2].TransmissionCount);
+                    Assert.True(ds.Input[2].Enabled);
+                    Assert.True(ds.General[0].BaudRate1200);
+                    PsdDs.InputRow watchDog = (PsdDs.InputRow)ds.Tables["WatchDog"].Rows[0];
+                    Assert.Equal("CN", watchDog.PagerTypeFk);
+                    Assert.Equal("0000999", watchDog.RicCode);
+                    Assert.Equal("42", watchDog.Message);
+                    Assert.Equal(450.125, ds.General[0].Frequency);
+                    Assert.Equal(2500L, ds.General[0].ChannelSpacingFk);
+                }
+            }
+        }
+
+        [Fact]
+        public void ProgramWritesTheUnitAndValidatesTheReadBack()
+        {
+            using (Device device = new Device())
+            using (MainForm form = Ui.Open())
+            {
+                ConnectTests.Connect(form);
+                Ui.Press(Ui.Field<Button>(form, "btnRead"));
+                PsdDs ds = Ui.Field<PsdDs>(form, "psdDs");
+                ds.Input[1].Message = "PROGRAMMED";
+                ds.Input[1].Enabled = true;
+                ds.General[0].Debounce = 7.5;
+                ds.General[0].BaudRate1200 = true;
+                Assert.Equal(new[] { "Programming Complete 0 validation errors\n\n" },
+                    Ui.Press(Ui.Field<Button>(form, "btnProgram"), 20000));
+                Assert.True(device.HasReceived("*PSD_INPUT_L=2,1,0,1,1,0,0,ca1234567 1 PROGRAMMED"));
+                Assert.True(device.HasReceived("*PSD_INPUT_DEBOUNCE=75"));
+            }
+        }
+
+        [Fact]
+        public void NumericPagerMessageWithLettersIsRefusedBeforeSending()
+        {
+            using (Device device = new Device())
+            using (MainForm form = Ui.Open())
+            {
+                ConnectTests.Connect(form);
+                Ui.Press(Ui.Field<Button>(form, "btnRead"));
+                PsdDs ds = Ui.Field<PsdDs>(form, "psdDs");
+                ds.Input[4].PagerTypeFk = "CN";
+                ds.Input[4].Message = "12A";
+                int sent = device.Received.Count;
+                var messages = Ui.Modal(() => Ui.Field<Button>(form, "btnProgram").PerformClick());
+                Assert.Equal(new[] { "The pager numeric message is not in the right format." }, messages);
+                Ui.Pump(() => true);
+                Assert.Equal(sent, device.Received.Count);
+            }
+        }
+    }
+}
