@@ -14,6 +14,13 @@ namespace Galritro.Tests
             return Ui.Press(Ui.Field<Button>(form, "btnConnectDisconnect"));
         }
 
+        /// <summary>Connects, then presses Read, as Program and Save need a read first.</summary>
+        internal static List<string> ConnectAndRead(MainForm form)
+        {
+            Connect(form);
+            return Ui.Press(Ui.Field<Button>(form, "btnRead"));
+        }
+
         [Fact]
         public void ConnectThenDisconnectSendsReset()
         {

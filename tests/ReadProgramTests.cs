@@ -16,9 +16,7 @@ namespace Galritro.Tests
                 Assert.Equal("OK", device.Send("*PSD_F=45012500,2500,"));
                 using (MainForm form = Ui.Open())
                 {
-                    ConnectTests.Connect(form);
-                    Assert.Equal(new[] { "Read Complete 0 read errors\n\n" },
-                        Ui.Press(Ui.Field<Button>(form, "btnRead")));
+                    Assert.Equal(new[] { "Read Complete 0 read errors\n\n" }, ConnectTests.ConnectAndRead(form));
 
                     PsdDs ds = Ui.Field<PsdDs>(form, "psdDs");
                     Assert.Equal("HELLO THERE", ds.Input[2].Message);
@@ -42,8 +40,7 @@ namespace Galritro.Tests
             using (Device device = new Device())
             using (MainForm form = Ui.Open())
             {
-                ConnectTests.Connect(form);
-                Ui.Press(Ui.Field<Button>(form, "btnRead"));
+                ConnectTests.ConnectAndRead(form);
                 PsdDs ds = Ui.Field<PsdDs>(form, "psdDs");
                 ds.Input[1].Message = "PROGRAMMED";
                 ds.Input[1].Enabled = true;
@@ -62,8 +59,7 @@ namespace Galritro.Tests
             using (Device device = new Device())
             using (MainForm form = Ui.Open())
             {
-                ConnectTests.Connect(form);
-                Ui.Press(Ui.Field<Button>(form, "btnRead"));
+                ConnectTests.ConnectAndRead(form);
                 PsdDs ds = Ui.Field<PsdDs>(form, "psdDs");
                 ds.Input[4].PagerTypeFk = "CN";
                 ds.Input[4].Message = "12A";
@@ -72,6 +68,35 @@ namespace Galritro.Tests
                 Assert.Equal(new[] { "The pager numeric message is not in the right format." }, messages);
                 Ui.Pump(() => true);
                 Assert.Equal(sent, device.Received.Count);
+            }
+        }
+
+        [Fact]
+        public void UnitBeforeFirmware13IsReadWithoutLowBattery()
+        {
+            using (Device device = new Device("11-85-0000SE V1.29"))
+            using (MainForm form = Ui.Open())
+            {
+                Assert.Equal(new[] { "Read Complete 0 read errors\n\n" }, ConnectTests.ConnectAndRead(form));
+                Assert.True(device.HasReceived("*PSD_WDOG_FREQ?"));
+                Assert.False(device.HasReceived("*PSD_LOW_BATT_MSG?"));
+            }
+        }
+
+        [Fact]
+        public void WriteRefusedByTheUnitIsRetriedTwiceThenProgrammingFails()
+        {
+            using (Device device = new Device())
+            using (MainForm form = Ui.Open())
+            {
+                ConnectTests.ConnectAndRead(form);
+                Ui.Field<PsdDs>(form, "psdDs").General[0].SentResponse = "";
+                var messages = Ui.Press(Ui.Field<Button>(form, "btnProgram"));
+                Assert.Single(messages);
+                Assert.StartsWith("Programming Failed\n\nParamater Error <TX>*PSD_SENT_RESPONSE=<RX>ERROR", messages[0]);
+                lock (device.Received)
+                    Assert.Equal(3, device.Received.FindAll(line => line == "*PSD_SENT_RESPONSE=").Count);
+                Assert.False(device.HasReceived("*PSD_WDOG_FREQ=0"));
             }
         }
     }

@@ -29,8 +29,7 @@ namespace Galritro.Tests
             using (Device device = new Device())
             using (MainForm form = Ui.Open())
             {
-                ConnectTests.Connect(form);
-                Ui.Press(Ui.Field<Button>(form, "btnRead"));
+                ConnectTests.ConnectAndRead(form);
                 PsdDs ds = Ui.Field<PsdDs>(form, "psdDs");
                 ds.Input[5].Message = "SAVED";
                 ds.General[0].Frequency = 460.5;

@@ -221,8 +221,9 @@ namespace Galritro.Tests
 
         public void Dispose()
         {
+            // Continued if paused, then ended by SIGTERM so that it removes its port's link.
             Process.Start("kill", "-CONT " + _process.Id).WaitForExit();
-            _process.Kill();
+            Process.Start("kill", _process.Id.ToString()).WaitForExit();
             _process.WaitForExit(5000);
         }
     }
