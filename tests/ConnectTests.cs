@@ -66,6 +66,8 @@ namespace Galritro.Tests
         [Fact]
         public void ChosenPortIsSavedAndUsedByConnect()
         {
+            Ui.Settings["ComPort"] = "";
+            Ui.Settings.Save();
             using (Device device = new Device())
             {
                 using (MainForm form = Ui.Open())
