@@ -20,6 +20,13 @@ namespace Galritro.Tests
                 Ui.Pump(() => true);
                 Assert.Equal("SECOND", Ui.Field<TextBox>(form, "txtLowMessage").Text);
                 Assert.True(Ui.Field<CheckBox>(form, "chkLowSendWhileHeld").Checked);
+                // Set by code, as Read and Load do, the held action's count is still fixed.
+                NumericUpDown count = Ui.Field<NumericUpDown>(form, "nudLowTransmissionCount");
+                Assert.False(count.Enabled);
+                Ui.Field<ComboBox>(form, "cmbInput").SelectedIndex = 0;
+                Ui.Pump(() => true);
+                Assert.True(count.Enabled);
+                Ui.Field<ComboBox>(form, "cmbInput").SelectedIndex = 1;
 
                 Ui.Field<CheckBox>(form, "chkLowEnabled").Checked = true;
                 Assert.True(ds.Input[1].Enabled);
@@ -54,7 +61,7 @@ namespace Galritro.Tests
             {
                 NumericUpDown count = Ui.Field<NumericUpDown>(form, "nudLowTransmissionCount");
                 count.Value = 3;
-                // A click, as Mono's check box raises CheckStateChanged only for one.
+                // A click, as the user ticks it.
                 Ui.Raise(Ui.Field<CheckBox>(form, "chkLowSendWhileHeld"), "OnClick", EventArgs.Empty);
                 Assert.Equal(1, count.Value);
                 Assert.False(count.Enabled);

@@ -32,6 +32,7 @@ namespace Galritro.Tests
                 ConnectTests.ConnectAndRead(form);
                 PsdDs ds = Ui.Field<PsdDs>(form, "psdDs");
                 ds.Input[5].Message = "SAVED";
+                Ui.Field<ComboBox>(form, "cmbLowPagerType").SelectedValue = "CN";
                 ds.General[0].Frequency = 460.5;
                 ((PsdDs.InputRow)ds.Tables["WatchDog"].Rows[0]).Message = "999";
                 var saved = Ui.Modal(() => Ui.Field<ToolStripMenuItem>(form, "saveToolStripMenuItem").PerformClick(),
@@ -47,6 +48,8 @@ namespace Galritro.Tests
                 Assert.Equal(new[] { "The xml was successfully loaded." }, Load(form, path));
                 PsdDs ds = Ui.Field<PsdDs>(form, "psdDs");
                 Assert.Equal("SAVED", ds.Input[5].Message);
+                // The shown action keeps its pager type: the types load before the actions.
+                Assert.Equal("CN", ds.Input[0].PagerTypeFk);
                 Assert.Equal(8, ds.Input.Count);
                 Assert.Equal(460.5, ds.General[0].Frequency);
                 Assert.Equal("999", ((PsdDs.InputRow)ds.Tables["WatchDog"].Rows[0]).Message);

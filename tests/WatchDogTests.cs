@@ -42,6 +42,27 @@ namespace Galritro.Tests
         }
 
         [Fact]
+        public void BeepLevelFromTheArrowsIsKept()
+        {
+            using (MainForm form = Ui.Open())
+            {
+                List<string> messages = Ui.Modal(() => Ui.Field<ToolStripMenuItem>(form, "mnuWatchdog").PerformClick(), dialog =>
+                {
+                    Ui.Find(dialog, "txtLowMessage").Text = "42";
+                    dialog.ValidateChildren();
+                    // The arrows change the value without focusing the box.
+                    NumericUpDown beep = (NumericUpDown)Ui.Find(dialog, "nudLowBeepLevel");
+                    beep.UpButton();
+                    beep.UpButton();
+                    ((Button)Ui.Find(dialog, "btnOk")).PerformClick();
+                });
+                Assert.Empty(messages);
+                PsdDs ds = Ui.Field<PsdDs>(form, "psdDs");
+                Assert.Equal(3, ((PsdDs.InputRow)ds.Tables["WatchDog"].Rows[0]).BeepLevel);
+            }
+        }
+
+        [Fact]
         public void TimeoutIsZeroOrFromATenthToTwelveHours()
         {
             using (MainForm form = Ui.Open())

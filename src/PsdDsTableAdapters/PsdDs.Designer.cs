@@ -11,9 +11,10 @@ namespace Galritro {
     public class PsdDs : DataSet {
         public PsdDs() {
             Tables.Add(new GeneralDataTable());
-            Tables.Add(new InputDataTable());
+            // The lists come before the actions that refer to them, so ReadXml fills them first.
             Tables.Add(new ChannelSpacingDataTable());
             Tables.Add(new PagerTypeDataTable());
+            Tables.Add(new InputDataTable());
             Tables.Add(new AppInfoDataTable());
         }
 

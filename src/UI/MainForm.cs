@@ -2118,7 +2118,7 @@ namespace Galritro.UI
             this.chkLowSendWhileHeld.TabIndex = 10;
             this.chkLowSendWhileHeld.Text = "Send While Held";
             this.chkLowSendWhileHeld.UseVisualStyleBackColor = true;
-            this.chkLowSendWhileHeld.CheckStateChanged += new System.EventHandler(this.OnChkLowSendWhileHeld_CheckStateChanged);
+            this.chkLowSendWhileHeld.CheckedChanged += new System.EventHandler(this.OnChkLowSendWhileHeld_CheckStateChanged);
             // 
             // cmbInput
             // 

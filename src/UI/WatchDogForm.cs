@@ -159,7 +159,7 @@ namespace Galritro.UI
             cmbLowPagerType.DisplayMember = PagerTypeColumns.Type.ToString();
             cmbLowPagerType.ValueMember = PagerTypeColumns.Id.ToString();
             cmbLowPagerType.DataBindings.Add("SelectedValue", bindingSource, InputColumns.PagerTypeFk.ToString(), true);
-            nudLowBeepLevel.DataBindings.Add("Value", bindingSource, InputColumns.BeepLevel.ToString(), true);
+            nudLowBeepLevel.DataBindings.Add("Value", bindingSource, InputColumns.BeepLevel.ToString(), true, DataSourceUpdateMode.OnPropertyChanged);
             txtRicCode.DataBindings.Add("Text", bindingSource, InputColumns.RicCode.ToString(), true);
             txtLowMessage.DataBindings.Add("Text", bindingSource, InputColumns.Message.ToString(), true);
             // The timeout binds straight to the General table, while the other fields go through
