@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Reflection.Emit;
 
 
@@ -46,8 +47,10 @@ namespace Galritro
             {
                 double ver = 0;
                 // With no 'V', IndexOf gives -1, so the whole serial is parsed. Text that isn't a
-                // number yields 0. Parsing follows the current culture, so "AB12V3.1" gives 3.1.
-                double.TryParse(_sn.Substring(_sn.IndexOf('V') + 1), out ver);
+                // number yields 0. The dot is read as the decimal point whatever the culture, so
+                // "AB12V3.1" gives 3.1.
+                double.TryParse(_sn.Substring(_sn.IndexOf('V') + 1), NumberStyles.Float | NumberStyles.AllowThousands,
+                    CultureInfo.InvariantCulture, out ver);
                 return ver;
             }
         }

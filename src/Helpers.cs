@@ -61,7 +61,7 @@ namespace Galritro {
             if (ric >= 2097144)             //2097151-7
                 return true;
 
-            if (ric >= 1 && ric <= 7)       //local address
+            if (ric <= 7)       //local address, and zero or below
                 return true;
 
             if (ric >= 2007664 && ric <= 2007671)       //allcall

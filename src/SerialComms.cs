@@ -126,7 +126,8 @@ namespace Galritro
             {
                 _sp.DiscardInBuffer();
                 // Setting Length to 0 clears the text but keeps the builder's capacity for reuse.
-                _inBuffer.Length = 0;
+                lock (_inBuffer)
+                    _inBuffer.Length = 0;
             }
             catch (Exception)
             {
@@ -272,8 +273,8 @@ namespace Galritro
 
         private void BuildRxPacket()
         {
-            int i = _inBuffer.ToString().IndexOf('\r');
-            if (i > -1)
+            int i;
+            while ((i = _inBuffer.ToString().IndexOf('\r')) > -1)
             {
                 // The reply passed on excludes the '\r'. The Remove call drops the terminator too,
                 // so the next search starts on the following reply. If the buffer starts with
@@ -308,8 +309,11 @@ namespace Galritro
                 string newData = _sp.ReadExisting();
                 if (_isListening)
                 {
-                    _inBuffer.Append(newData);
-                    BuildRxPacket();
+                    lock (_inBuffer)
+                    {
+                        _inBuffer.Append(newData);
+                        BuildRxPacket();
+                    }
                 }
                 else
                 {

@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 using Galritro.UI;
 using Xunit;
@@ -60,6 +62,55 @@ namespace Galritro.Tests
                 device.Pause();
                 Assert.Equal(new[] { "Device not responding, aborting." }, Connect(form));
                 Assert.False(Ui.Field<Button>(form, "btnRead").Enabled);
+            }
+        }
+
+        /// <summary>A unit that gives no serial number, and one that refuses the settings query.</summary>
+        [Theory]
+        [InlineData("", "427.0000,475.0000", "Device not responding, aborting.")]
+        [InlineData("11-85-0000SE V1.30", "ERROR", "Unable to read settings\n\nParamater Error *PSD_SYSTEM_SETTINGS?\r\n")]
+        public void UnitThatIsNotIdentifiedLeavesConnectToTryAgain(string serial, string limits, string message)
+        {
+            using (Device device = new Device(serial, limits))
+            using (MainForm form = Ui.Open())
+            {
+                Assert.Equal(new[] { message }, Connect(form));
+                Assert.Equal("Connect", Ui.Field<Button>(form, "btnConnectDisconnect").Text);
+                Assert.False(Ui.Field<Button>(form, "btnRead").Enabled);
+                Assert.False(Ui.Field<Button>(form, "btnProgram").Enabled);
+            }
+        }
+
+        [Fact]
+        public void RepliesThatArriveTogetherAreEachPassedOn()
+        {
+            using (Device device = new Device())
+            {
+                SerialComms comms = new SerialComms();
+                List<string> replies = new List<string>();
+                comms.ReadComplete += (sender, e) => { lock (replies) replies.Add(e.RxData); };
+                comms.Connect(Device.Port);
+                comms.IsListening = true;
+                comms.Write("**PROG_MODE=1\rSN?\r");
+                Ui.Pump(() => { lock (replies) return replies.Count == 2; });
+                Assert.Equal(new[] { "OK", "11-85-0000SE V1.30" }, replies);
+                comms.Disconnect();
+            }
+        }
+
+        [Fact]
+        public void FirmwareVersionIsReadAlikeInEveryCulture()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                FirmwareDefaultSettings.SN = "11-85-0000SE V1.30";
+                Assert.Equal(1.3, FirmwareDefaultSettings.Version);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
             }
         }
 

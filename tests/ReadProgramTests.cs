@@ -1,3 +1,4 @@
+using System.Reflection;
 using System.Windows.Forms;
 using Galritro.UI;
 using Xunit;
@@ -31,6 +32,25 @@ namespace Galritro.Tests
                     Assert.Equal(450.125, ds.General[0].Frequency);
                     Assert.Equal(2500L, ds.General[0].ChannelSpacingFk);
                 }
+            }
+        }
+
+        [Fact]
+        public void FrequencyReplyWithoutSpacingFailsTheRead()
+        {
+            using (Device device = new Device())
+            using (MainForm form = Ui.Open())
+            {
+                ConnectTests.Connect(form);
+                // The state a read is in when the unit answers *PSD_F? with the frequency alone.
+                BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+                typeof(MainForm).GetField("_commsMode", flags).SetValue(form, CommsMode.Reading);
+                typeof(MainForm).GetField("_currentCmd", flags).SetValue(form, SerialCmd.PSD_F);
+                var messages = Ui.Modal(() =>
+                    typeof(MainForm).GetMethod("RxDataReceived", flags).Invoke(form, new object[] { "44000000" }));
+                Assert.Single(messages);
+                Assert.StartsWith("44000000 is not in the correct format.", messages[0]);
+                Assert.True(Ui.Field<Button>(form, "btnRead").Enabled);
             }
         }
 

@@ -174,13 +174,13 @@ namespace Galritro.Tests
         private readonly Process _process;
         public readonly List<string> Received = new List<string>();
 
-        public Device(string serial = "11-85-0000SE V1.30")
+        public Device(string serial = "11-85-0000SE V1.30", string limits = "427.0000,475.0000")
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(dir, "stubs")))
                 dir = Path.GetDirectoryName(dir.TrimEnd('/'));
             ProcessStartInfo psi = new ProcessStartInfo("python3",
-                "-u " + Path.Combine(dir, "stubs", "psd_device.py") + " " + Port + " --serial \"" + serial + "\"")
+                "-u " + Path.Combine(dir, "stubs", "psd_device.py") + " " + Port + " --serial \"" + serial + "\" --limits " + limits)
             { UseShellExecute = false, RedirectStandardOutput = true };
             _process = Process.Start(psi);
             Assert.StartsWith("READY", _process.StandardOutput.ReadLine());

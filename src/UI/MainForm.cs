@@ -347,6 +347,7 @@ namespace Galritro.UI
                 SetStatus(StringLiterals.Disconnected);
                 btnConnectDisconnect.Text = StringLiterals.Connect;
                 ToggleControlButts(false);
+                ToogleProgBar(false);
             }
         }
 
@@ -357,6 +358,7 @@ namespace Galritro.UI
         {
             _serialComms.IsListening = true;
             _commsMode = CommsMode.Reading;
+            ResetTimeout();
             SendReadCmd(SerialCmd.SN);
         }
 
@@ -532,11 +534,18 @@ namespace Galritro.UI
         /// </summary>
         private void ParseFrequencyAndChannelSpacing(string rxData)
         {
-            string[] values = rxData.Split(',');
-            // Reverses SendFreqProgCmd, e.g. "44050000,1250" gives 440.5 and a spacing key of
-            // 1250, which must match a ChannelSpacing row.
-            psdDs.General[0].Frequency = Convert.ToDouble(values[0]) / 100000;
-            psdDs.General[0].ChannelSpacingFk = Convert.ToInt64(values[1]);
+            try
+            {
+                string[] values = rxData.Split(',');
+                // Reverses SendFreqProgCmd, e.g. "44050000,1250" gives 440.5 and a spacing key of
+                // 1250, which must match a ChannelSpacing row.
+                psdDs.General[0].Frequency = Convert.ToDouble(values[0]) / 100000;
+                psdDs.General[0].ChannelSpacingFk = Convert.ToInt64(values[1]);
+            }
+            catch (Exception)
+            {
+                throw new FormatException(rxData + " is not in the correct format.");
+            }
         }
 
         /// <summary>
@@ -668,9 +677,9 @@ namespace Galritro.UI
             _serialComms.ClearBuffers();
             ResetVars();
             ToogleProgBar(false);
-            // During connection the Program and Read buttons stay disabled, since the device has
-            // not been identified yet.
-            if (!_isConnecting)// Don't reenable the buttons while connecting.
+            // Until the connection is made the Program and Read buttons stay disabled, since the
+            // device has not been identified yet.
+            if (_isConnected)// Don't reenable the buttons while connecting.
                 ToggleAll(true);
             Helpers.ShowMsg(errorMsg);
         }
@@ -733,6 +742,11 @@ namespace Galritro.UI
                         ParseFirmwareSettings(rxData);
                         _serialComms.IsListening = false;
                         SetConnected();
+                    }
+                    else
+                    {
+                        btnConnectDisconnect.Enabled = true;
+                        DisplayErrors(StringLiterals.FirmwareSettingsError);
                     }
                     break;
                 case SerialCmd.RES:

@@ -77,6 +77,8 @@ namespace Galritro.UI
                 _ep.SetError(txtRicCode, StringLiterals.ValRicCode);
                 ret = false;
             }
+            else
+                _ep.SetError(txtRicCode, String.Empty);
 
             return ret;
         }
@@ -136,7 +138,11 @@ namespace Galritro.UI
                 _ep.SetError(txtWdogTimeout, s);
                 ret = false;
             }
-            else ret = true;
+            else
+            {
+                _ep.SetError(txtWdogTimeout, String.Empty);
+                ret = true;
+            }
 
             return ret;
         }
