@@ -94,9 +94,9 @@ namespace Galritro
             // returns true if the port is in use
             try
             {
-                using (SerialPort _sp = new SerialPort(portName))
+                using (SerialPort port = new SerialPort(portName))
                 {
-                    _sp.Open();
+                    port.Open();
                     return false;
                 }
             }

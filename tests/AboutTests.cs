@@ -17,7 +17,7 @@ namespace Galritro.Tests
             string image = null;
             using (MainForm form = Ui.Open())
             {
-                Ui.Modal(() => Ui.Field<ToolStripMenuItem>(form, "aboutToolStripMenuItem1").PerformClick(), dialog =>
+                Ui.Modal(() => Ui.Field<ToolStripMenuItem>(form, "aboutToolStripMenuItem").PerformClick(), dialog =>
                 {
                     shown = new[] { Ui.Find(dialog, "lblProductName").Text, Ui.Find(dialog, "lblAddy1").Text };
                     image = ((PictureBox)Ui.Find(dialog, "pcbLogo")).ImageLocation;

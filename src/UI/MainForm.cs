@@ -63,8 +63,8 @@ namespace Galritro.UI
         private System.Windows.Forms.SaveFileDialog sfdSaveFile;
         private System.Windows.Forms.ToolStripMenuItem optionsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem mnuGeneral;
+        private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem1;
         private System.Windows.Forms.Button btnConnectDisconnect;
         private System.Windows.Forms.ToolStripSeparator mnuDiv01;
         private System.Windows.Forms.Panel pnlInfo;
@@ -129,7 +129,7 @@ namespace Galritro.UI
             cmbInput.SelectedIndex = 0;
         }
 
-        private void ToogleProgBar(bool enabled)
+        private void ToggleProgBar(bool enabled)
         {
             tspProgressBar.Style = enabled ? ProgressBarStyle.Marquee : ProgressBarStyle.Blocks;
         }
@@ -346,8 +346,8 @@ namespace Galritro.UI
                 InsertInfoLstMsg(StringLiterals.Disconnected);
                 SetStatus(StringLiterals.Disconnected);
                 btnConnectDisconnect.Text = StringLiterals.Connect;
-                ToggleControlButts(false);
-                ToogleProgBar(false);
+                ToggleControlButtons(false);
+                ToggleProgBar(false);
             }
         }
 
@@ -419,7 +419,7 @@ namespace Galritro.UI
         private void OnBtnRead_Click(object sender, EventArgs e)
         {
             // Turn on progress bar.
-            ToogleProgBar(true);
+            ToggleProgBar(true);
 
             if (_serialComms.IsPortReadyForWriting())
                 InitRead();
@@ -676,7 +676,7 @@ namespace Galritro.UI
             btnConnectDisconnect.Enabled = true;
             _serialComms.ClearBuffers();
             ResetVars();
-            ToogleProgBar(false);
+            ToggleProgBar(false);
             // Until the connection is made the Program and Read buttons stay disabled, since the
             // device has not been identified yet.
             if (_isConnected)// Don't reenable the buttons while connecting.
@@ -803,7 +803,7 @@ namespace Galritro.UI
                 case SerialCmd.PSD_WDOG_MESSAGE:
                     if (!hasReadErrors)
                     {
-                        SetBuadRate(rxData);
+                        SetBaudRate(rxData);
                         ParseWatchDogMessage(rxData);
                     }
                     ResetTimeout();
@@ -870,7 +870,7 @@ namespace Galritro.UI
             btnConnectDisconnect.Enabled = true;
             SetStatus(StringLiterals.StatusReadComplete);
             ToggleAll(true);
-            ToogleProgBar(false);
+            ToggleProgBar(false);
             // Reset
             ResetVars();
             _deviceRead = true;
@@ -917,14 +917,14 @@ namespace Galritro.UI
         /// </summary>
         private void ValidateGeneralProgData()
         {
-            PsdDs.GeneralRow genRow = _progData.General[0];
-            PsdDs.GeneralRow genRow2 = psdDs.General[0];
+            PsdDs.GeneralRow progDataRow = _progData.General[0];
+            PsdDs.GeneralRow dataRow = psdDs.General[0];
             // Every General column is compared, including ones no command writes, so such a column
             // differs whenever the device reports another value.
             for (int i = 0; i < psdDs.General.Columns.Count; i++)
             {
-                string txData = genRow[i].ToString();
-                string rxData = genRow2[i].ToString();
+                string txData = progDataRow[i].ToString();
+                string rxData = dataRow[i].ToString();
 
                 if (!txData.Equals(rxData))
                 {
@@ -976,10 +976,10 @@ namespace Galritro.UI
         /// <summary>
         /// Displays all validation errors in a error list.
         /// </summary>
-        private void DisplayErrors(string initalMsg)
+        private void DisplayErrors(string initialMsg)
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append(initalMsg + "\n\n");
+            sb.Append(initialMsg + "\n\n");
             foreach (string s in _errorList)
                 sb.Append(s + '\n');
             Helpers.ShowMsg(sb.ToString(),
@@ -995,7 +995,7 @@ namespace Galritro.UI
 
         private void ToggleAll(bool enabled)
         {
-            ToggleControlButts(enabled);
+            ToggleControlButtons(enabled);
             ToggleMenuItems(enabled);
         }
 
@@ -1007,7 +1007,7 @@ namespace Galritro.UI
             _tmrTimeout.Stop();
             // Reset
             ResetVars();
-            ToogleProgBar(false);
+            ToggleProgBar(false);
             // Hack to refresh radio buttons.
             cmbInput.SelectedIndex = 1;
             cmbInput.SelectedIndex = 0;
@@ -1122,7 +1122,7 @@ namespace Galritro.UI
                 string message = String.Empty;
 
                 // The type match ignores case because a lower-case type marks the 1200 baud
-                // setting; see SetBuadRate.
+                // setting; see SetBaudRate.
                 if (rxData.ToLower().StartsWith("CA".ToLower()))
                     pagerType = "CA";
                 else
@@ -1162,7 +1162,7 @@ namespace Galritro.UI
             if (InputsValidated())
             {
                 // Turn on progress bar.
-                ToogleProgBar(true);
+                ToggleProgBar(true);
 
                 if (_serialComms.IsPortReadyForWriting())
                     InitProgram();
@@ -1560,7 +1560,7 @@ namespace Galritro.UI
         /// <summary>
         /// Toggles all control buttons connected property.
         /// </summary>
-        private void ToggleControlButts(bool isConnected)
+        private void ToggleControlButtons(bool isConnected)
         {
             btnProgram.Enabled = isConnected;
             btnRead.Enabled = isConnected;
@@ -1597,7 +1597,7 @@ namespace Galritro.UI
         /// Sets the baud rate depending on the text of the incoming data.
         /// </summary>
         /// <param name="rxd">The incoming data.</param>
-        private void SetBuadRate(String rxd)
+        private void SetBaudRate(String rxd)
         {
             // Only a lower-case "cn" or "ca" prefix sets 1200 baud, matching the send methods,
             // which lower-case the pager type when BaudRate1200 is set. This must run on the raw
@@ -1835,8 +1835,8 @@ namespace Galritro.UI
             this.mnuGeneral = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuDiv02 = new System.Windows.Forms.ToolStripSeparator();
             this.mnuWatchdog = new System.Windows.Forms.ToolStripMenuItem();
+            this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.aboutToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.ofdOpenFile = new System.Windows.Forms.OpenFileDialog();
             this.sfdSaveFile = new System.Windows.Forms.SaveFileDialog();
             this.bisLowInputs = new System.Windows.Forms.BindingSource(this.components);
@@ -1942,7 +1942,7 @@ namespace Galritro.UI
             this.mnuMainMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuFile,
             this.optionsToolStripMenuItem,
-            this.aboutToolStripMenuItem});
+            this.helpToolStripMenuItem});
             this.mnuMainMenu.Location = new System.Drawing.Point(0, 0);
             this.mnuMainMenu.Name = "mnuMainMenu";
             this.mnuMainMenu.Size = new System.Drawing.Size(385, 24);
@@ -2031,20 +2031,20 @@ namespace Galritro.UI
             this.mnuWatchdog.Text = "Watch Dog";
             this.mnuWatchdog.Click += new System.EventHandler(this.OnMnuWatchDog_Click);
             // 
+            // helpToolStripMenuItem
+            // 
+            this.helpToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.aboutToolStripMenuItem});
+            this.helpToolStripMenuItem.Name = "helpToolStripMenuItem";
+            this.helpToolStripMenuItem.Size = new System.Drawing.Size(40, 20);
+            this.helpToolStripMenuItem.Text = "Help";
+            // 
             // aboutToolStripMenuItem
             // 
-            this.aboutToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.aboutToolStripMenuItem1});
             this.aboutToolStripMenuItem.Name = "aboutToolStripMenuItem";
-            this.aboutToolStripMenuItem.Size = new System.Drawing.Size(40, 20);
-            this.aboutToolStripMenuItem.Text = "Help";
-            // 
-            // aboutToolStripMenuItem1
-            // 
-            this.aboutToolStripMenuItem1.Name = "aboutToolStripMenuItem1";
-            this.aboutToolStripMenuItem1.Size = new System.Drawing.Size(103, 22);
-            this.aboutToolStripMenuItem1.Text = "About";
-            this.aboutToolStripMenuItem1.Click += new System.EventHandler(this.OnAboutToolStripMenuItem_Click);
+            this.aboutToolStripMenuItem.Size = new System.Drawing.Size(103, 22);
+            this.aboutToolStripMenuItem.Text = "About";
+            this.aboutToolStripMenuItem.Click += new System.EventHandler(this.OnAboutToolStripMenuItem_Click);
             // 
             // ofdOpenFile
             // 

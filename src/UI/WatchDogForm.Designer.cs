@@ -8,7 +8,7 @@ namespace Galritro.UI
         private System.Windows.Forms.TextBox txtWdogTimeout;
         private System.Windows.Forms.TextBox txtRicCode;
         private System.Windows.Forms.Label lblMessage;
-        private System.Windows.Forms.Label lblMinBattV;
+        private System.Windows.Forms.Label lblWdogTimeout;
         private System.Windows.Forms.Label lblRicCode;
         private System.Windows.Forms.Label lblPagerType;
         private System.Windows.Forms.Label lblBeepLevel;
@@ -35,7 +35,7 @@ namespace Galritro.UI
             this.txtWdogTimeout = new System.Windows.Forms.TextBox();
             this.txtRicCode = new System.Windows.Forms.TextBox();
             this.lblMessage = new System.Windows.Forms.Label();
-            this.lblMinBattV = new System.Windows.Forms.Label();
+            this.lblWdogTimeout = new System.Windows.Forms.Label();
             this.lblRicCode = new System.Windows.Forms.Label();
             this.lblPagerType = new System.Windows.Forms.Label();
             this.lblBeepLevel = new System.Windows.Forms.Label();
@@ -97,7 +97,7 @@ namespace Galritro.UI
             this.txtRicCode.TabIndex = 3;
             this.txtRicCode.Text = "1234567";
             this.txtRicCode.TextChanged += new System.EventHandler(this.TxtRicCodeOnTextChanged);
-            this.txtRicCode.Validating += new System.ComponentModel.CancelEventHandler(this.TxtLowRicCodeValidating);
+            this.txtRicCode.Validating += new System.ComponentModel.CancelEventHandler(this.TxtRicCodeValidating);
             // 
             // lblMessage
             // 
@@ -108,13 +108,13 @@ namespace Galritro.UI
             this.lblMessage.TabIndex = 18;
             this.lblMessage.Text = "Message:";
             // 
-            // lblMinBattV
+            // lblWdogTimeout
             // 
-            this.lblMinBattV.Location = new System.Drawing.Point(13, 143);
-            this.lblMinBattV.Name = "lblMinBattV";
-            this.lblMinBattV.Size = new System.Drawing.Size(64, 46);
-            this.lblMinBattV.TabIndex = 19;
-            this.lblMinBattV.Text = "Watch Dog Timeout (minutes):";
+            this.lblWdogTimeout.Location = new System.Drawing.Point(13, 143);
+            this.lblWdogTimeout.Name = "lblWdogTimeout";
+            this.lblWdogTimeout.Size = new System.Drawing.Size(64, 46);
+            this.lblWdogTimeout.TabIndex = 19;
+            this.lblWdogTimeout.Text = "Watch Dog Timeout (minutes):";
             // 
             // lblRicCode
             // 
@@ -174,7 +174,7 @@ namespace Galritro.UI
             this.Controls.Add(this.txtWdogTimeout);
             this.Controls.Add(this.txtRicCode);
             this.Controls.Add(this.lblMessage);
-            this.Controls.Add(this.lblMinBattV);
+            this.Controls.Add(this.lblWdogTimeout);
             this.Controls.Add(this.lblRicCode);
             this.Controls.Add(this.lblPagerType);
             this.Controls.Add(this.lblBeepLevel);

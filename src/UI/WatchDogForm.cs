@@ -90,7 +90,7 @@ namespace Galritro.UI
             Helpers.ValidateRicCode(tb, e);
         }
 
-        private void TxtLowRicCodeValidating(object sender, CancelEventArgs e)
+        private void TxtRicCodeValidating(object sender, CancelEventArgs e)
         {
             TextBox box = sender as TextBox;
             MainForm.PadTbRic(box);
