@@ -62,7 +62,7 @@ namespace Galritro {
 			// Index 0 is the batched entry and indexes 1 to 30 are seconds, so the bound
 			// SelectedIndex equals the delay in seconds.
 			cmbDelayRetry.Items.Add(StringLiterals.Batched);
-			PopulateCmb(30, cmbDelayRetry);
+			PopulateCmb(Globals.MaxDelayRetry, cmbDelayRetry);
 			// The baud radios are set from the row and not bound, so OK has to write them back.
 			SetRdoBaudState(psdDs.General[0].BaudRate1200);
 			SetSentResponse();

@@ -58,7 +58,7 @@ namespace Galritro {
         public static bool IsInvalidRic(int ric) {
             // Covers the top eight codes of the 21-bit range, 2097144 to 2097151, and every larger
             // value.
-            if (ric >= 2097144)             //2097151-7
+            if (ric >= Globals.MaxRic)             //2097151-7
                 return true;
 
             if (ric <= 7)       //local address, and zero or below

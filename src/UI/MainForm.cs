@@ -23,7 +23,7 @@ namespace Galritro.UI
         /// Retries left for the current write; ResetVars and each successful write set it back to
         /// 2.
         /// </summary>
-        private int _retriesRemaining = 2;
+        private int _retriesRemaining = Globals.MaxRetries;
 
         private ErrorProvider _ep;
         private SerialComms _serialComms;
@@ -115,15 +115,15 @@ namespace Galritro.UI
             psdDs.Input.Clear();
 
             // Fill the dataset input table.
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < Globals.MaxInputs; i++)
             {
                 // Eight actions; their defaults are alphanumeric with RIC 1234567.
-                psdDs.Input.AddInputRow(1, "1234567", String.Empty, false,
+                psdDs.Input.AddInputRow(Globals.DefaultBeepLevel, "1234567", String.Empty, false,
                     1, false, false, false, "CA");
             }
 
             // Fill the input combo box.
-            GeneralSettingsForm.PopulateCmb(8, cmbInput);
+            GeneralSettingsForm.PopulateCmb(Globals.MaxInputs, cmbInput);
 
             // Select the first input.
             cmbInput.SelectedIndex = 0;
@@ -188,7 +188,7 @@ namespace Galritro.UI
             // holding one row that ParseWatchDogMessage and SendWatchDogMessageProgCmd use as row
             // 0.
             newInputTable.TableName = "WatchDog";
-            newInputTable.AddInputRow(1, "1234567",
+            newInputTable.AddInputRow(Globals.DefaultBeepLevel, "1234567",
                 String.Empty, false, 0, false, false, false, "CN");
             psdDs.Tables.Add(newInputTable);
         }
@@ -394,13 +394,13 @@ namespace Galritro.UI
             _serialComms = new SerialComms();
             _serialComms.ReadComplete += OnSerialComms_ReadComplete;
 
-            _tmrProgTimer = new System.Timers.Timer(100);
+            _tmrProgTimer = new System.Timers.Timer(Globals.ProgramInterval);
             _tmrProgTimer.Elapsed += OnProgTimer_Elapsed;
 
-            _tmrTimeout = new System.Timers.Timer(5000);
+            _tmrTimeout = new System.Timers.Timer(Globals.ReadTimeOut);
             _tmrTimeout.Elapsed += OnTimeoutTimer_Elapsed;
 
-            _tmrProgModeTimer = new System.Timers.Timer(100);
+            _tmrProgModeTimer = new System.Timers.Timer(Globals.ProgramInterval);
             _tmrProgModeTimer.Elapsed += OnProgModeTimer_Elapsed;
 
             PopulatePorts();
@@ -691,7 +691,7 @@ namespace Galritro.UI
             _rxData = String.Empty;
             _isValidating = false;
             _serialComms.IsListening = false;
-            _retriesRemaining = 2;
+            _retriesRemaining = Globals.MaxRetries;
             _retryRequired = false;
         }
 
@@ -819,7 +819,7 @@ namespace Galritro.UI
                     int loopValue = _dsInputIndex + 1;
                     // Actions are requested as 1 to 8 and stored at indexes 0 to 7; after the
                     // eighth the read ends.
-                    if (_dsInputIndex < 8)
+                    if (_dsInputIndex < Globals.MaxInputs)
                         SendReadCmd(SerialCmd.PSD_INPUT_L, "=" + loopValue);
                     else
                     {
@@ -1054,7 +1054,7 @@ namespace Galritro.UI
                 bool enabled = true;
                 bool watchDogEnabled;
                 int transmissionCount;
-                int beepLevel = 1;
+                int beepLevel = Globals.DefaultBeepLevel;
                 bool usePocsagRapid;
                 string pagerType = "CA";
                 string ricCode = "1234567";
@@ -1116,7 +1116,7 @@ namespace Galritro.UI
         {
             try
             {
-                int beepLevel = 1;
+                int beepLevel = Globals.DefaultBeepLevel;
                 string pagerType = "CA";
                 string ricCode = "1234567";
                 string message = String.Empty;
@@ -1176,7 +1176,7 @@ namespace Galritro.UI
             StringBuilder invalidPagerInputsMsg = new StringBuilder();
 
             // Check for invalid numeric ric code with symbols.
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < Globals.MaxInputs; i++)
             {
                 PsdDs.InputRow inputRow = psdDs.Input[i];
                 // Numeric pagers accept only digits, whitespace, '-', '[', ']' and 'U'. An empty
@@ -1448,7 +1448,7 @@ namespace Galritro.UI
                 }
                 else
                 {
-                    _retriesRemaining = 2; // Reset retries value.
+                    _retriesRemaining = Globals.MaxRetries; // Reset retries value.
                     _retryRequired = false;
                 }
 
@@ -1531,7 +1531,7 @@ namespace Galritro.UI
                         else
                         {
                             _dsInputIndex++;
-                            if (_dsInputIndex < 8)
+                            if (_dsInputIndex < Globals.MaxInputs)
                                 SendInputProgCmd(SerialCmd.PSD_INPUT_L, _dsInputIndex);
                             else
                             {
@@ -1743,7 +1743,7 @@ namespace Galritro.UI
         /// </summary>
         public static void PadTbRic(TextBox tb)
         {
-            tb.Text = tb.Text.PadLeft(7, '0');
+            tb.Text = tb.Text.PadLeft(Globals.MaxRicChars, '0');
         }
 
         /// <summary>
@@ -1787,7 +1787,7 @@ namespace Galritro.UI
         private void OnTxtMessage_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Convert CR to SPACE, CR is a message terminator.
-            Helpers.ReplaceChar(e, Convert.ToChar(13), ' ');
+            Helpers.ReplaceChar(e, Globals.Cr, ' ');
         }
 
         private void OnChkLowSendWhileHeld_CheckStateChanged(object sender, EventArgs e)

@@ -176,7 +176,7 @@ namespace Galritro.UI
         private void OnTxtLowMessage_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Turns Enter into a space so the multiline message never holds a carriage return.
-            Helpers.ReplaceChar(e, Convert.ToChar(13), ' ');
+            Helpers.ReplaceChar(e, Globals.Cr, ' ');
         }
     }
 }
