@@ -228,9 +228,8 @@ namespace Galritro {
 
 		private void txtDebounce_Validating(object sender, CancelEventArgs e) {
 			double debounce;
-			string txtDeb = txtDebounce.Text;
 
-			bool isDouble = double.TryParse(txtDeb, out debounce);
+			bool isDouble = double.TryParse(txtDebounce.Text, out debounce);
 			if (!isDouble) {
 				e.Cancel = true;
 			} else {

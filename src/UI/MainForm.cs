@@ -573,7 +573,7 @@ namespace Galritro.UI
             // zero.
             double wDogFreq = Convert.ToDouble(rxData);
             if (wDogFreq > 0)
-                wDogFreq = Convert.ToDouble(wDogFreq / 60);
+                wDogFreq = wDogFreq / 60;
             psdDs.General[0].WatchDogFreq = wDogFreq;
         }
 
@@ -599,18 +599,16 @@ namespace Galritro.UI
 
         private bool HasWriteErrors(string data, out string errMsg)
         {
-            string dataError = String.Empty;
-            errMsg = dataError;
+            errMsg = String.Empty;
 
             if (data.Equals("OK"))
                 return false;
             else if (data.Contains("ERROR"))
-                dataError = StringLiterals.ParamaterError + " <TX>" + _currentTxd.Trim() + "<RX>" + data;
+                errMsg = StringLiterals.ParamaterError + " <TX>" + _currentTxd.Trim() + "<RX>" + data;
             else if (data.Contains("Syntax Error"))
-                dataError = StringLiterals.CommandUnrecognisedError + "<TX>" + _currentTxd.Trim() + "<RX>" + data;
+                errMsg = StringLiterals.CommandUnrecognisedError + "<TX>" + _currentTxd.Trim() + "<RX>" + data;
             else
-                dataError = "<TX>" + _currentTxd.Trim() + " <RX>" + data + " " + StringLiterals.FormatError;
-            errMsg = dataError;
+                errMsg = "<TX>" + _currentTxd.Trim() + " <RX>" + data + " " + StringLiterals.FormatError;
             return true;
         }
 
@@ -1091,7 +1089,7 @@ namespace Galritro.UI
 
                 PsdDs.InputRow dataRow = (PsdDs.InputRow)psdDs.Tables[tableName].Rows[_dsInputIndex];
                 dataRow.PagerTypeFk = pagerType;
-                dataRow.RicCode = ricCode.ToString();
+                dataRow.RicCode = ricCode;
                 dataRow.BeepLevel = beepLevel;
                 dataRow.Message = message;
                 dataRow.Enabled = enabled;
@@ -1134,7 +1132,7 @@ namespace Galritro.UI
 
                 PsdDs.InputRow dataRow = (PsdDs.InputRow)psdDs.Tables["WatchDog"].Rows[0];
                 dataRow.PagerTypeFk = pagerType;
-                dataRow.RicCode = ricCode.ToString();
+                dataRow.RicCode = ricCode;
                 dataRow.BeepLevel = beepLevel;
                 dataRow.Message = message;
             }
@@ -1187,8 +1185,7 @@ namespace Galritro.UI
                 {
                     if (!numericCharRe.IsMatch(inputRow.Message))
                     {
-                        string errMsg = inputName + '\r';
-                        invalidPagerInputsMsg.Append(errMsg);
+                        invalidPagerInputsMsg.Append(inputName + '\r');
                     }
                 }
             }
